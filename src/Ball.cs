@@ -90,9 +90,9 @@ namespace MoveMouseCursor
 
         public void TryToMove()
         {
-            // Moves only when the pointer shifted less than 3 pixels on at least one axis since
-            // the last tick.
-            if (Math.Abs(X - prevX) < 3 || Math.Abs(Y - prevY) < 3)
+            // Moves only when the pointer shifted less than 3 pixels on both axes since the last
+            // tick.
+            if (Math.Abs(X - prevX) < 3 && Math.Abs(Y - prevY) < 3)
                 Win32.SetCursorPos(X + Dx, Y + Dy);
             prevX = X;
             prevY = Y;
