@@ -1,7 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Windows;
 
 namespace MoveMouseCursor
 {
@@ -14,7 +12,7 @@ namespace MoveMouseCursor
             {
                 // A failed parse leaves tInterval at 0, so the range check below also restores the
                 // 10-second default.
-                Boolean isInterwalSet = Int32.TryParse(args[0], out tInterval);
+                Int32.TryParse(args[0], out tInterval);
                 if (tInterval < 1000 || tInterval > 60000)
                     tInterval = 10*1000;
             }
