@@ -51,7 +51,7 @@ namespace MoveMouseCursor
             {
                 // Integer division comes first: X=1500, Y=500 gives 3, plus 0.5 is 3.5, which
                 // Convert.ToInt32 rounds to even, giving 4.
-                Int32 signX = Y > X ? 1 : Convert.ToInt32(X / Y + 0.5);
+                Int32 stepX = Y > X ? 1 : Convert.ToInt32(X / Y + 0.5);
                 
                 // A 50-pixel margin flips the direction before the pointer reaches the screen
                 // edge.
@@ -60,7 +60,7 @@ namespace MoveMouseCursor
                 if (X < 50)
                     myXSign = 1;
 
-                return signX * myXSign;
+                return stepX * myXSign;
             }
         }
 
@@ -68,14 +68,14 @@ namespace MoveMouseCursor
         {
             get
             {
-                Int32 signY = Y < X ? 1 : Convert.ToInt32(Y / X + 0.5);
+                Int32 stepY = Y < X ? 1 : Convert.ToInt32(Y / X + 0.5);
 
                 if (Y > _screenSizeY - 50)
                     myYSign = -1;
                 if (Y < 50)
                     myYSign = 1;
 
-                return signY * myYSign;
+                return stepY * myYSign;
             }
         }
 
